@@ -37,10 +37,10 @@ static partial class TunerLogic {
 		labelOffset = new Vector2(0, 58);
 		selectedIndex = 0;
 	}
-	internal static bool IsUsingFullList
+	internal static bool IsUsingFullList()
 	{
 		// Compares by reference, not by contents.
-		get { return ActiveGroups == fullList; }
+		return ActiveGroups == fullList;
 	}
 	internal static bool IsDefaultMode
 	{

@@ -114,6 +114,11 @@ internal static class ConfirmDialog {
 }
 internal static class TiltSensor {
     private static Microsoft.Devices.Sensors.Accelerometer accelerometer;
+    static TiltSensor() {
+        accelerometer = new Microsoft.Devices.Sensors.Accelerometer();
+        accelerometer.ReadingChanged += OnReadingChanged;
+        accelerometer.Start();
+    }
     private static double tiltX;
     internal static bool IsTiltedRight() {
         // Only X readings above 0.1 count as tilted. Small jitter around level is ignored.
@@ -167,7 +172,7 @@ internal static partial class TintHelper {
     private const int MaxLevel = 200;
     private const int MidLevel = 100;
     private const int BaseLevel = 120;
-    private static uint[] pixels;
+    internal static uint[] pixels;
     internal static bool ApplyTint(bool enabled) {
         if (enabled) {
             // The green channel is passed negated and blue is scaled to B * 2 / 100. For example,
@@ -317,4 +322,15 @@ internal enum Stage {
     Start = 0,
     Middle = 1,
     End = 2,
+}
+/// <summary>
+/// Unit complex numbers over half a circle: d[k] = (cos(pi k/512), -sin(pi k/512)).
+/// </summary>
+internal static class o {
+    internal static Complex[] d = new Complex[512];
+    static o() {
+        for (int k = 0; k < d.Length; k++) {
+            d[k] = new Complex(System.Math.Cos(System.Math.PI * k / d.Length), -System.Math.Sin(System.Math.PI * k / d.Length));
+        }
+    }
 }

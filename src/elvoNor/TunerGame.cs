@@ -100,5 +100,68 @@ namespace elvoNor
 		internal static MovingAverage PitchHistory = new MovingAverage(30);
 		internal static MovingAverage FreqHistory = new MovingAverage(30);
 		internal static MovingAverage LevelHistory = new MovingAverage(30);
+
+		GraphicsDeviceManager graphics;
+
+		public TunerGame()
+		{
+			graphics = new GraphicsDeviceManager(this);
+			graphics.PreferredBackBufferWidth = Palette.Width;
+			graphics.PreferredBackBufferHeight = Palette.Height;
+			Content.RootDirectory = "Content";
+			GameInstance = this;
+			ContentLoader = Content;
+		}
+
+		protected override void Initialize()
+		{
+			AppSettings.Initialize();
+			base.Initialize();
+		}
+
+		protected override void LoadContent()
+		{
+			Device = GraphicsDevice;
+			Sprites = new SpriteBatch(GraphicsDevice);
+			Assets.SmallFont = Content.Load<SpriteFont>("SmallFont");
+			Assets.TitleFont = Content.Load<SpriteFont>("TitleFont");
+			Assets.Icon = Blank(Palette.Width, Palette.Height);
+			Assets.Logo = Blank(1, 1);
+			Assets.Particle = Blank(114, 38);
+
+			// A white placeholder texture, tinted by whatever draws it.
+			Texture2D Blank(int width, int height)
+			{
+				Texture2D texture = new Texture2D(Device, width, height);
+				Color[] data = new Color[width * height];
+				Array.Fill(data, Color.White);
+				texture.SetData(data);
+				return texture;
+			}
+		}
+
+		protected override void Update(GameTime gameTime)
+		{
+			CurrentTime = gameTime;
+			TotalTime = gameTime.TotalGameTime.TotalMilliseconds;
+			if (IsBackPressed())
+				Exit();
+			if (firstUpdate) {
+				firstUpdate = false;
+				AudioInput.Poll();
+			}
+			if (AudioInput.HasSignal())
+				Visualizer.Update();
+			base.Update(gameTime);
+		}
+
+		protected override void Draw(GameTime gameTime)
+		{
+			GraphicsDevice.Clear(Color.Black);
+			Sprites.Begin();
+			Visualizer.Draw();
+			Sprites.End();
+			base.Draw(gameTime);
+		}
 	}
 }
