@@ -44,7 +44,7 @@ static partial class RankingScreen
     private static bool isActive;
     private static GestureType gesture;
     private static Action closeAction;
-    private static Action<int, Point> rowAction;
+    internal static Action<int, Point> rowAction;
     private static Action backAction;
 
 
