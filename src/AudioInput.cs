@@ -55,7 +55,11 @@ static partial class AudioInput
 
 	internal static void Poll()
 	{
-		SelectMicrophone();
+		try {
+			SelectMicrophone();
+		} catch (NoAudioHardwareException) {
+			// Without a sound device there is no microphone to pick, and nothing is heard.
+		}
 	}
 	
 	static bool SelectMicrophone()

@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using Xunit;
 
 [Collection("Game")]
@@ -21,5 +22,20 @@ public class MicrophoneTests
 			AudioInput.targetPitch = 0;
 		}
 		Assert.True(AudioInput.ElapsedMs() > 0);
+	}
+
+	[Fact]
+	public void WithoutASoundServerTheProgramStaysOpen()
+	{
+		ProcessStartInfo start = new ProcessStartInfo("dotnet", typeof(elvoNor.TunerGame).Assembly.Location);
+		// No sound server, and no other OpenAL backend to fall back on.
+		start.Environment["PULSE_SERVER"] = "/nonexistent";
+		start.Environment["ALSOFT_DRIVERS"] = "pulse";
+		using (Process program = Process.Start(start)) {
+			bool ended = program.WaitForExit(5000);
+			if (!ended)
+				program.Kill();
+			Assert.False(ended);
+		}
 	}
 }
