@@ -109,8 +109,8 @@ static partial class Visualizer
     }
 
     /// <summary>
-    /// A radix-2 transform of spectrumBuffer into spectrum with the factors in o.d. Multiply takes
-    /// their conjugate, which leaves every bin's power as it is.
+    /// A radix-2 transform of spectrumBuffer into spectrum with the factors in UnitCircle.Points.
+    /// Multiply takes their conjugate, which leaves every bin's power as it is.
     /// </summary>
     private static void transform()
     {
@@ -127,7 +127,7 @@ static partial class Visualizer
                 for (int k = start; k < start + half; k++)
                 {
                     Complex t = spectrum[k + half];
-                    t.Multiply(global::o.d[(k - start) * (HalfTable / half)]);
+                    t.Multiply(UnitCircle.Points[(k - start) * (HalfTable / half)]);
                     Complex u = spectrum[k];
                     spectrum[k] = new Complex(u.Real + t.Real, u.Imaginary + t.Imaginary);
                     spectrum[k + half] = new Complex(u.Real - t.Real, u.Imaginary - t.Imaginary);

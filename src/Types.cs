@@ -59,12 +59,12 @@ internal static class ToneGenerator {
     }
     private static float WaveValue() {
         // Each 80 units of phase cover one half cycle. The fractional part selects the entry in
-        // o.d, and an odd half cycle flips the sign. For example, phase 120 gives position 1.5,
-        // which reads the middle entry with positive sign.
+        // UnitCircle.Points, and an odd half cycle flips the sign. For example, phase 120 gives
+        // position 1.5, which reads the middle entry with positive sign.
         double position = phase / 80d;
         int halfCycle = (int)position;
-        int tableIndex = (int)((position - halfCycle) * global::o.d.Length);
-        return (float)((halfCycle & 1) != 0 ? global::o.d[tableIndex].Imaginary : -global::o.d[tableIndex].Imaginary);
+        int tableIndex = (int)((position - halfCycle) * UnitCircle.Points.Length);
+        return (float)((halfCycle & 1) != 0 ? UnitCircle.Points[tableIndex].Imaginary : -UnitCircle.Points[tableIndex].Imaginary);
     }
     private static float[] waveform = new float[]{0.03994751f, 0.1103821f, 0.08032227f, 0.1491699f, 0.2563782f, 0.3875122f, 0.5306396f, 0.4808044f, 0.2623901f, 0.2807007f, 0.4768066f, 0.4631653f, 0.4741821f, 0.7392273f, 0.9368896f, 0.8042297f, 0.6342773f, 0.6991577f, 0.7684631f, 0.746582f, 0.6150513f, 0.5149231f, 0.5896912f, 0.5498352f, 0.5776367f, 0.7367554f, 0.6795044f, 0.5722351f, 0.5124817f, 0.4864197f, 0.4665527f, 0.4555664f, 0.6080017f, 0.693512f, 0.5774841f, 0.4696045f, 0.5093689f, 0.5440979f, 0.3518066f, 0.1344299f, 0.08892822f, 0.184021f, 0.2042847f, 0.1270447f, 0.1856384f, 0.1419983f, 0.04034424f, 0.1357422f, 0.07681274f, -0.1824646f, -0.146637f, 0.05654907f, -0.1629639f, -0.2802734f, -0.02688599f, -0.08917236f, -0.2301331f, -0.3672485f, -0.4903564f, -0.354187f, -0.3460083f, -0.3110352f, -0.3296204f, -0.4141541f, -0.2124939f, -0.214325f, -0.2911987f, -0.3603821f, -0.5186768f, -0.3872681f, -0.3855286f, -0.5037231f, -0.423584f, -0.3065491f, -0.268158f, -0.374054f, -0.35672f, -0.4076233f, -0.5227966f, -0.526947f, -0.6595154f, -0.4150085f, -0.1473694f, -0.2783813f, -0.1982422f, -0.2354431f, -0.3607788f, -0.2925415f, -0.2305603f, -0.1685181f, -0.2424011f, -0.1383667f, -0.01138306f, -0.0802002f, 0.05419922f, 0.05422974f, 0.09008789f, 0.1847534f, -0.01025391f, 0.07595825f, 0.145874f, 0.0239563f, 0.1647644f, 0.3054199f, 0.3739319f, 0.1759033f, -0.1314697f, -0.1056213f, -0.174408f, -0.3161621f, -0.2000427f, -0.1017456f, -0.2593689f, -0.2784424f, -0.01800537f, -0.2138977f, -0.3634644f, 0.01068115f, -0.07589722f, -0.1583862f, 0.01879883f, -0.1825867f, -0.05059814f, 0.06988525f, -0.2807312f, -0.1994019f, -0.07589722f, -0.2090454f, -0.2140198f, -0.3338928f, -0.2489624f, 0.07955933f, 0.1396179f, 0.07363892f, -0.0663147f, -0.1997375f, -0.05523682f, 0.09912109f, -0.09988403f, -0.3676453f, -0.2774353f, -0.1916199f, -0.317627f, -0.2958069f, -0.2449951f, -0.2358704f, -0.2848511f, -0.5292053f, -0.5553589f, -0.2984619f, -0.1980896f, -0.3312378f, -0.4237061f, -0.186554f, 0.006469727f, -0.173584f, -0.257782f, -0.1904297f, -0.2237854f, -0.1420288f};
     private static int waveIndex = 0;
@@ -324,13 +324,13 @@ internal enum Stage {
     End = 2,
 }
 /// <summary>
-/// Unit complex numbers over half a circle: d[k] = (cos(pi k/512), -sin(pi k/512)).
+/// Unit complex numbers over half a circle: Points[k] = (cos(pi k/512), -sin(pi k/512)).
 /// </summary>
-internal static class o {
-    internal static Complex[] d = new Complex[512];
-    static o() {
-        for (int k = 0; k < d.Length; k++) {
-            d[k] = new Complex(System.Math.Cos(System.Math.PI * k / d.Length), -System.Math.Sin(System.Math.PI * k / d.Length));
+internal static class UnitCircle {
+    internal static Complex[] Points = new Complex[512];
+    static UnitCircle() {
+        for (int k = 0; k < Points.Length; k++) {
+            Points[k] = new Complex(System.Math.Cos(System.Math.PI * k / Points.Length), -System.Math.Sin(System.Math.PI * k / Points.Length));
         }
     }
 }
