@@ -68,7 +68,7 @@ static class Palette
             Steel,       Black,       Blood,
             Amber,       LightGray,   Lemon,
             Charcoal,    Accent,      Border,
-            Highlight,   bj;
+            Highlight,   Tint;
 
     internal static Vector2       IconOrigin;
     internal static SpriteEffects Effects;
@@ -125,7 +125,7 @@ static class Palette
         Accent    = new Color(48, 24, 48, 48);
         Border    = new Color(64, 64, 64, 0);
         Highlight = new Color(56, 24, 40, 0);
-        bj        = new Color(96, 40, 50, 255);
+        Tint      = new Color(96, 40, 50, 255);
 
         IconOrigin = new Vector2(16, 16);
         Effects    = SpriteEffects.None;

@@ -4,7 +4,7 @@ internal static partial class TintHelper {
     /// in each 4 by 4 cell the first cells in dither order are drawn at MaxLevel alpha, the rest at
     /// MidLevel, and strength 1 lights half of them.
     /// </summary>
-    private static void a(int red, int negatedGreen, double strength) {
+    private static void WriteTint(int red, int negatedGreen, double strength) {
         int cells = PatternSize * PatternSize;
         int lit = (int)System.Math.Min(cells, System.Math.Round(strength * cells / 2));
         uint bright = new Microsoft.Xna.Framework.Color(red, -negatedGreen, BaseLevel, MaxLevel).PackedValue;

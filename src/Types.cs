@@ -177,7 +177,7 @@ internal static partial class TintHelper {
         if (enabled) {
             // The green channel is passed negated and blue is scaled to B * 2 / 100. For example,
             // B = 50 gives 1.0.
-            a(Palette.bj.R, -Palette.bj.G, Palette.bj.B * 2d / 100d);
+            WriteTint(Palette.Tint.R, -Palette.Tint.G, Palette.Tint.B * 2d / 100d);
         }
         // The flag is passed back unchanged, so callers can tint and test in one expression.
         return enabled;

@@ -55,8 +55,8 @@ public class SmallPartsTests
 	public void TheTintFillsEveryCellInDitherOrder()
 	{
 		Assert.True(TintHelper.ApplyTint(true));
-		uint bright = new Color((int)Palette.bj.R, Palette.bj.G, 120, 200).PackedValue;
-		uint dim = new Color((int)Palette.bj.R, Palette.bj.G, 120, 100).PackedValue;
+		uint bright = new Color((int)Palette.Tint.R, Palette.Tint.G, 120, 200).PackedValue;
+		uint dim = new Color((int)Palette.Tint.R, Palette.Tint.G, 120, 100).PackedValue;
 		// Blue 50 gives strength 1, so the first 8 of the 16 cells in dither order are bright.
 		int[] order = { 0, 1602, 2, 1600, 801, 2403, 803, 2401, 1, 1603, 3, 1601, 800, 2402, 802, 2400 };
 		foreach (int tile in new[] { 0, 796 })
