@@ -8,10 +8,10 @@ internal struct Complex {
 	/// <summary>
 	/// Multiplies by the conjugate of the argument, not by the argument itself.
 	/// </summary>
-	internal void Multiply(Complex bomp) {
+	internal void Multiply(Complex other) {
 		// The old real part is saved because Real is overwritten before Imaginary is worked out.
-		double krr=Real;
-		Real=krr*bomp.Real + Imaginary*bomp.Imaginary;
-		Imaginary=Imaginary*bomp.Real - krr*bomp.Imaginary;
+		double oldReal=Real;
+		Real=oldReal*other.Real + Imaginary*other.Imaginary;
+		Imaginary=Imaginary*other.Real - oldReal*other.Imaginary;
 	}
 }

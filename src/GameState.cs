@@ -17,7 +17,7 @@ static partial class GameState
     }
 
     private static Stage mode;
-    internal static Stage Mode2() 
+    internal static Stage Mode() 
     { 
         return mode; 
     }

@@ -15,7 +15,7 @@ static class OptionsLayout
 
 
 #region interface
-internal static int Selection2()    { return selection; }
+internal static int Selection()    { return selection; }
 internal static void Show()
 {
     IsShown = true;
@@ -35,10 +35,10 @@ internal static void Show()
     /// </summary>
     private static double lowFrequency  = NoteNames.FrequencyAt(Columns + ColumnOffset, OptionsLayout.Level); 
     /// <summary>
-    /// Depends on Selection2 and Level as they stand at type initialisation, when both are zero
+    /// Depends on Selection and Level as they stand at type initialisation, when both are zero
     /// unless set earlier.
     /// </summary>
-    private static double highFrequency = NoteNames.FrequencyAt(Columns + ColumnOffset, OptionsLayout.Level + 100 * OptionsLayout.Selection2()); 
+    private static double highFrequency = NoteNames.FrequencyAt(Columns + ColumnOffset, OptionsLayout.Level + 100 * OptionsLayout.Selection()); 
     /// <summary>
     /// Uses column 33 + 24 = 57 at level zero as the reference frequency.
     /// </summary>

@@ -5,10 +5,10 @@ static class StatusPanel
 	internal const int ColumnWidth = 68;
 	internal const int ColumnHeight = 124;
 	internal static bool HasMessage;
-	static string handshake;
+	static string message;
 	
 	internal static void ShowMessage(string s) {
-		handshake = s;
+		message = s;
 		HasMessage = true;
 	}
 	

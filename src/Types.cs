@@ -215,9 +215,9 @@ internal static partial class NoteNames {
         return currentIndex;
     }
     internal static void SetCurrentIndex(int index) {
-        // c is expected to set currentIndex to a valid row of modeNames before the label is read.
-        // Advance can pass any count, so the range has to be enforced there.
-        c(index);
+        // SelectNameSet is expected to set currentIndex to a valid row of modeNames before the label
+        // is read. Advance can pass any count, so the range has to be enforced there.
+        SelectNameSet(index);
         CenteredText.SetText(modeNames[currentIndex]);
     }
     internal static void Advance() {
