@@ -25,14 +25,13 @@ static partial class PrimitiveBatch
 	/// Adds one vertex to the batch.
 	/// </summary>
 	/// <param name="x">X position</param>
-	/// <param name="z">Y position</param>
+	/// <param name="y">Y position</param>
 	/// <param name="color">Vertex color</param>
-	internal static void AddVertex(float x, float z, Color color)
+	internal static void AddVertex(float x, float y, Color color)
 	{
 		// There is no bounds check here, so adding more vertices than the array holds throws.
 		vertices[numVertices].Position.X = x;
-		// The z argument is stored as the Y coordinate.
-		vertices[numVertices].Position.Y = z;
+		vertices[numVertices].Position.Y = y;
 		vertices[numVertices].Color = color;
 
 		numVertices++;

@@ -76,7 +76,7 @@ static partial class Visualizer
     /// Writes the columns, rising to the top band's lower edge, into spectrumTexture, and the
     /// meters, hanging from the bottom band's upper edge in Steps segments, into meterTexture.
     /// </summary>
-    private static void createXoneIcon()
+    private static void createBandTextures()
     {
         int width = topBand.Width, rows = topBand.Height, segment = rows / Steps, octave = width / octaves;
         if (pixels == null)

@@ -30,7 +30,7 @@ static partial class Visualizer
         createLogarithmicRMSceiling();
         createLogarithmicRMSfloor();
         createLogarithmicPowerArrayFrom();
-        createXoneIcon();
+        createBandTextures();
     }
 
 
