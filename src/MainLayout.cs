@@ -36,14 +36,14 @@ static partial class MainLayout
     /// <summary>
     /// Selection on this screen comes only from the single scroll list.
     /// </summary>
-    private static void ApplySelection()                                        { ProfileList.Select(scrollView4Buttons.Index);                   }
+    private static void ApplySelection()                                        { ProfileList.Select(scrollView.Index);                           }
     internal static void Refresh()                                              { settingsScreen();                                               }
     private static void DrawShade()
     { 
         elvoNor.TunerGame.Sprites.Draw
         (
             Assets.Icon, 
-            new Vector2(column4.Right - Palette.Width, 0), 
+            new Vector2(column.Right - Palette.Width, 0), 
             null, 
             Palette.Highlight, 
             0, 
@@ -62,11 +62,11 @@ static partial class MainLayout
     /// <summary>
     /// The list column starts at x 124, leaving the left strip for the title and back button.
     /// </summary>
-    private static Rectangle  column4 = new Rectangle(124, 90, 676, 390);
+    private static Rectangle  column = new Rectangle(124, 90, 676, 390);
     /// <summary>
     /// Rows are 50 pixels high with their centre line at y offset 185 - 25 = 160.
     /// </summary>
-    private static ScrollBar  scrollView4Buttons = new ScrollBar(column4, RowHeight, 185);
+    private static ScrollBar  scrollView = new ScrollBar(column, RowHeight, 185);
     private static Button     backButton = new Button(690, 18, 90, 53, null);
     #endregion
 }

@@ -17,7 +17,7 @@ static partial class RankingScreen
     /// Commits both list indexes together, so the left and right choices are always applied as one
     /// pair.
     /// </summary>
-    private      static   void                            ApplySelection()        { TunerLogic.Select(scrollView.Index, scrollView4.Index);      }
+    private      static   void                            ApplySelection()        { TunerLogic.Select(scrollView.Index, columnScrollView.Index); }
 
 
     //--
@@ -56,7 +56,7 @@ static partial class RankingScreen
     
     private static void DrawColumnShade() 
     { 
-        elvoNor.TunerGame.Sprites.Draw(Assets.Icon, new Vector2(column4.X, 0), null, Palette.Highlight, 0, Vector2.Zero, 1, SpriteEffects.FlipVertically, 0.96f); 
+        elvoNor.TunerGame.Sprites.Draw(Assets.Icon, new Vector2(column.X, 0), null, Palette.Highlight, 0, Vector2.Zero, 1, SpriteEffects.FlipVertically, 0.96f); 
     }
     
     //--
@@ -65,7 +65,7 @@ static partial class RankingScreen
     /// <summary>
     /// Starts 2 pixels right of the panel so the two columns do not touch.
     /// </summary>
-    private static Rectangle  column4 = new Rectangle(panel.Width + 2, 90, 400, 390);
+    private static Rectangle  column = new Rectangle(panel.Width + 2, 90, 400, 390);
     /// <summary>
     /// The left list uses 50-pixel rows centred on 145, giving a centre offset of 145 - 25 = 120.
     /// </summary>
@@ -73,7 +73,7 @@ static partial class RankingScreen
     /// <summary>
     /// The right list uses 66-pixel rows, so its centre offset is 145 - 33 = 112.
     /// </summary>
-    private static ScrollBar  scrollView4 = new ScrollBar(column4, SelectedRowHeight, 145);
+    private static ScrollBar  columnScrollView = new ScrollBar(column, SelectedRowHeight, 145);
     private static Button     backButton = new Button(630, 18, 140, 50, null);
 
 
@@ -97,12 +97,12 @@ static partial class RankingScreen
             {       
                 // Only the row matching the right-hand list's index gets the accent backdrop, so
                 // the highlight follows that list rather than this one.
-                if (index == scrollView4.Index)
+                if (index == columnScrollView.Index)
                 {
                     elvoNor.TunerGame.Sprites.Draw
                     (
                         Assets.Logo,                                                    // texture
-                        new Rectangle(origin.X, origin.Y, column4.Width, SelectedRowHeight), // destinationRectangle
+                        new Rectangle(origin.X, origin.Y, column.Width, SelectedRowHeight), // destinationRectangle
                         null,                                                           // sourceRectangle
                         Palette.Accent,                                                 // color
                         0,                                                              // rotation
@@ -115,14 +115,14 @@ static partial class RankingScreen
                 // Each row draws only its top edge; the separator between rows comes from the next
                 // row's top line.
                 PrimitiveBatch.AddVertex(origin.X, origin.Y, Palette.Border);
-                PrimitiveBatch.AddVertex(origin.X + column4.Width, origin.Y, Palette.Border);
+                PrimitiveBatch.AddVertex(origin.X + column.Width, origin.Y, Palette.Border);
 
                 // The last real row also closes the list with a bottom edge, since no following
                 // row supplies it.
                 if (index == Rows.Count - 1)
                 {
                     PrimitiveBatch.AddVertex(origin.X, origin.Y + SelectedRowHeight, Palette.Border);
-                    PrimitiveBatch.AddVertex(origin.X + column4.Width, origin.Y + SelectedRowHeight, Palette.Border);
+                    PrimitiveBatch.AddVertex(origin.X + column.Width, origin.Y + SelectedRowHeight, Palette.Border);
                 }
 
                 elvoNor.TunerGame.Sprites.DrawString
@@ -130,7 +130,7 @@ static partial class RankingScreen
                     Assets.SmallFont,
                     Rows[index].Name,
                     new Vector2(origin.X + TextInset, origin.Y),
-                    index == scrollView4.Index ? Color.Yellow : Color.White,
+                    index == columnScrollView.Index ? Color.Yellow : Color.White,
                     0, 
                     Vector2.Zero,
                     0.66666f,
@@ -152,7 +152,7 @@ static partial class RankingScreen
                     Assets.SmallFont,
                     elvoNor.TunerGame.Output,
                     new Vector2(origin.X + TextInset, origin.Y + 34),
-                    index == scrollView4.Index ? Color.Yellow : Color.LightSkyBlue,
+                    index == columnScrollView.Index ? Color.Yellow : Color.LightSkyBlue,
                     0, 
                     Vector2.Zero,
                     0.5f, 
@@ -169,7 +169,7 @@ static partial class RankingScreen
                 var srcRectangle = new Rectangle(theSelection ? 76 : TunerLogic.IsUsingFullList() ? 0 : 38, 0, 38, 38);              
                 // Places the icon 48 pixels in from the row's right edge and 12 pixels down from
                 // its top.
-                elvoNor.TunerGame.Sprites.Draw(Assets.Particle, new Vector2(origin.X + column4.Width - 60 + 12, origin.Y + 12), srcRectangle, colour);                                                                                                 
+                elvoNor.TunerGame.Sprites.Draw(Assets.Particle, new Vector2(origin.X + column.Width - 60 + 12, origin.Y + 12), srcRectangle, colour);                                                                                                 
             }    
         }
     }
