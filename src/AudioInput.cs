@@ -121,5 +121,5 @@ static partial class AudioInput
 	static byte[] ringBuffer = new byte[2];
 	static int ringStart = 0;
 	static int writePosition = 0;
-	internal static Complex[] complexSamples = new Complex[4096];
+	internal static Complex[] complexSamples = new Complex[BufferSize];
 }

@@ -66,11 +66,11 @@ static class SignalProcessor
 	/// <summary>
 	/// Every per-harmonic array is sized for HarmonicCount, which is 20.
 	/// </summary>
-	static int[] candidates = new int[20];
-	internal static int[] Histogram = new int[20];
-	static int[] counts = new int[20];
+	static int[] candidates = new int[HarmonicCount];
+	internal static int[] Histogram = new int[HarmonicCount];
+	static int[] counts = new int[HarmonicCount];
 	internal static bool Enabled = true;
-	internal static double[] Weights = new double[20];
-	static double[] scores = new double[20];
+	internal static double[] Weights = new double[HarmonicCount];
+	static double[] scores = new double[HarmonicCount];
 	static double[] pair = new double[2];
 }

@@ -71,7 +71,7 @@ internal static class ToneGenerator {
     /// <summary>
     /// waveEnd matches WaveLength (160). The waveform table holds 160 samples as well.
     /// </summary>
-    private static int waveEnd = 160;
+    private static int waveEnd = WaveLength;
 }
 internal static class MainMenu {
     private static int selectedIndex;
@@ -100,8 +100,8 @@ internal static class ConfirmDialog {
     internal static bool IsConfirmed;
     internal static System.Nullable<bool> Result;
     private static System.Threading.WaitCallback callback;
-    private static Microsoft.Xna.Framework.Vector2 titlePosition = new Microsoft.Xna.Framework.Vector2(46f, 36f);
-    private static Microsoft.Xna.Framework.Vector2 messagePosition = new Microsoft.Xna.Framework.Vector2(46f, 128f);
+    private static Microsoft.Xna.Framework.Vector2 titlePosition = new Microsoft.Xna.Framework.Vector2(MarginLeft, 36f);
+    private static Microsoft.Xna.Framework.Vector2 messagePosition = new Microsoft.Xna.Framework.Vector2(MarginLeft, 128f);
     private static Button okButton = new Button(120, 370, 260, 60, StringTable2.EncodedText259, 0, Palette.ThemeFour);
     private static Button cancelButton = new Button(40, okButton, StringTable2.EncodedText260);
     /// <summary>
@@ -147,16 +147,15 @@ internal static class Scene {
     private static Microsoft.Xna.Framework.Vector3 cameraPosition;
     internal static Microsoft.Xna.Framework.Vector3 Origin;
     /// <summary>
-    /// The corners lie on the SizeX and SizeY edges (3) of the z = 0 plane. Keep them in step with
-    /// those constants.
+    /// The corners lie on the SizeX and SizeY edges (3) of the z = 0 plane.
     /// </summary>
-    private static Microsoft.Xna.Framework.Vector3 cornerX = new Microsoft.Xna.Framework.Vector3(3f, 0f, 0f);
-    private static Microsoft.Xna.Framework.Vector3 cornerXY = new Microsoft.Xna.Framework.Vector3(3f, 3f, 0f);
-    private static Microsoft.Xna.Framework.Vector3 cornerY = new Microsoft.Xna.Framework.Vector3(0f, 3f, 0f);
+    private static Microsoft.Xna.Framework.Vector3 cornerX = new Microsoft.Xna.Framework.Vector3(SizeX, 0f, 0f);
+    private static Microsoft.Xna.Framework.Vector3 cornerXY = new Microsoft.Xna.Framework.Vector3(SizeX, SizeY, 0f);
+    private static Microsoft.Xna.Framework.Vector3 cornerY = new Microsoft.Xna.Framework.Vector3(0f, SizeY, 0f);
     /// <summary>
     /// The model scale uses the Scale constant (0.3) on every axis.
     /// </summary>
-    private static Microsoft.Xna.Framework.Vector3 modelScale = new Microsoft.Xna.Framework.Vector3(0.3f, 0.3f, 0.3f);
+    private static Microsoft.Xna.Framework.Vector3 modelScale = new Microsoft.Xna.Framework.Vector3(Scale, Scale, Scale);
     /// <summary>
     /// This is a fixed-size array of eight segments. Each one pairs a letter with its own
     /// transform.
@@ -241,12 +240,12 @@ internal static partial class NoteNames {
         // Cents are counted from exp(2.7943256192525667), about 16.35 Hz, and each cent multiplies
         // the frequency by exp(ln 2 / 1200). Adding 1200 cents doubles the result, so cents 1200
         // gives about 32.7 Hz.
-        return System.Math.Exp(cents * 0.0005776226504666211 + 2.7943256192525667);
+        return System.Math.Exp(cents * LogPerCent + LogBaseFrequency);
     }
     internal static double FrequencyToCents(double frequency) {
         // This is the inverse of CentsToFrequency, since 1731.234... equals 1200 / ln 2. The
         // frequency must be positive, because Log returns NaN or negative infinity otherwise.
-        return (System.Math.Log(frequency) - 2.7943256192525667) * CentsPerLog;
+        return (System.Math.Log(frequency) - LogBaseFrequency) * CentsPerLog;
     }
     internal static int FrequencyToNearestIndex(double frequency) {
         // Adding 0.5 before the int cast truncates toward zero. That rounds to the nearest value

@@ -51,8 +51,8 @@ static partial class Visualizer
 
     internal static double  Gain = 0.0;      
 
-    private static Complex[] spectrum       = new Complex[1024];
-    private static Complex[] spectrumBuffer = new Complex[1024];
+    private static Complex[] spectrum       = new Complex[TableSize];
+    private static Complex[] spectrumBuffer = new Complex[TableSize];
 
     private static double[] rmsDepth   = new double[800];                                   
     /// <summary>
